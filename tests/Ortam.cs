@@ -164,10 +164,19 @@ namespace TORLEZO.Tests
                 };
                 zamanlayici.Start();
                 islem();
+                // A window shown without blocking (a preview) is answered here.
+                for (var son = DateTime.Now.AddSeconds(3); sira.Count > 0 && hata == null && DateTime.Now < son; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
                 zamanlayici.Stop();
             }
             if (hata != null) throw new Exception("Pencere yanıtı başarısız", hata);
             Assert.True(sira.Count == 0, sira.Count + " pencere açılmadı.");
+        }
+
+        /// <summary>Calls a control's protected On... method, as the user's key press or click would.</summary>
+        public static void Olay(object nesne, string yontem, EventArgs e)
+        {
+            nesne.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null).Invoke(nesne, new object[] { e });
         }
 
         /// <summary>Shows a form without blocking, as the main menu's screens stand open.</summary>

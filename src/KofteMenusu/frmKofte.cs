@@ -147,6 +147,7 @@ namespace TORLEZO.KofteMenusu
 			gridView1.Columns[5].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			gridView1.Columns[5].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			gridView1.Columns[5].DisplayFormat.FormatString = "{0:n}";
+			gridView1.Columns[5].ColumnEdit = btnTarti;
 			gridView1.Columns[7].Visible = false;
 			gridView1.Columns[8].Visible = false;
 			gridView1.Columns[9].Visible = false;

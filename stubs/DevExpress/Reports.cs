@@ -186,11 +186,12 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Prints the document's pages on the named printer.</summary>
         public void Print(string printerName)
         {
+            if (!PrinterSettings.InstalledPrinters.Cast<string>().Contains(printerName))
+                throw new InvalidOperationException("Yazıcı bulunamadı: " + printerName);
             if (_report.Pages.Count == 0) _report.CreateDocument();
             using (var belge = new PrintDocument())
             {
                 belge.PrinterSettings.PrinterName = printerName;
-                if (!belge.PrinterSettings.IsValid) throw new InvalidPrinterException(belge.PrinterSettings);
                 int sayfa = 0;
                 belge.PrintPage += (s, e) =>
                 {
