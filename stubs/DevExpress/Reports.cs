@@ -116,7 +116,7 @@ namespace DevExpress.XtraReports.UI
             {
                 Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Both,
                 Font = new Font(FontFamily.GenericMonospace, 11F),
-                Text = string.Join(Environment.NewLine + new string('-', 40) + Environment.NewLine, report.Pages).Replace("\n", Environment.NewLine).Replace("\r\r", "\r")
+                Text = string.Join(Environment.NewLine + new string('-', 40) + Environment.NewLine, report.Pages)
             });
             return form;
         }
