@@ -40,7 +40,7 @@ namespace TORLEZO.Tests
             clsGenel.User = oturumAc ? clsKullanicilar.Instance.KullaniciGirisi("1234") : null;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             NpgsqlConnection.ClearAllPools();
