@@ -1,7 +1,7 @@
 #!/bin/sh
 # Starts TORLEZO's own PostgreSQL cluster on 127.0.0.1 (the SQL Server stand-in) when it is not
 # running, and (re)creates the databases: master (sys.databases), torlezo_sablon (schema and ERP
-# sample data, the tests' template) and, when asked with "torlezo", the start command's torlezo.
+# sample data, the tests' template) and, when asked with "torlezo" and missing, the start command's torlezo.
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${TORLEZO_PG_PORT:-55432}
@@ -24,6 +24,8 @@ veritabani() {
 }
 veritabani master
 for DB in torlezo_sablon $1; do
+  # The start command's database keeps its data from one start to the next.
+  if [ "$DB" != torlezo_sablon ] && [ -n "$(psql -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$DB'")" ]; then continue; fi
   veritabani "$DB"
   sed 's/{FIRMA}/F01/g' "$ROOT/db/schema.sql" | psql -d "$DB" >/dev/null
   psql -d "$DB" -f "$ROOT/stubs/erp_ornek.sql" >/dev/null

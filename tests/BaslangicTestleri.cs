@@ -57,5 +57,21 @@ namespace TORLEZO.Tests
             Assert.Equal(DialogResult.OK, giris.DialogResult);
             Assert.Equal("AHMET YILMAZ", clsGenel.User.Unvan);
         }
+
+        [Fact]
+        public void Ana_menunun_her_dugmesi_ekranini_acar()
+        {
+            clsGenel.User = clsKullanicilar.Instance.KullaniciGirisi("1234");
+            var menu = Ac(new frmAnaMenu());
+            var ekranlar = new[] { ("KÖFTE YAPIMI", typeof(KofteMenusu.frmKofte)), ("PAKETLEME", typeof(KofteMenusu.Paketleme.frmPaketleme)), ("SİPARİŞLER", typeof(SiparisListesi.frmSiparisler)), ("CİHAZLAR", typeof(Cihaz.frmCihazlar)), ("SIYIRMA ETİKETLERİ", typeof(SiyirmaGirisi.frmYazdirmaListesi)) };
+            foreach (var (dugme, ekran) in ekranlar)
+                Yanitla(() => Tikla(menu, dugme), f =>
+                {
+                    Assert.IsType(ekran, f);
+                    f.Close();
+                });
+            Tikla(menu, "KAPAT");
+            Assert.False(menu.Visible);
+        }
     }
 }
