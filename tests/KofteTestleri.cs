@@ -90,6 +90,8 @@ namespace TORLEZO.Tests
             kofte = ReceteSec();
             Yanitla(() => Tikla(kofte, "İŞLEMİ BİTİR"), Mesaj("YOK"));
             Assert.Equal(3L, Sql("SELECT COUNT(*) FROM LANRERO_F01_FBASLIK WHERE TUR = 11"));
+            // The package number starts again from 1 on a new day.
+            Assert.Equal(1, MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "sp_PAKET_NO_F01", System.Data.CommandType.StoredProcedure, sqlArguman: new[] { new MyConnect.KomutArgumanlari { Parametre = DateTime.Today.AddDays(1), ParametreAdi = "@TARIH" }, new MyConnect.KomutArgumanlari { Parametre = "", ParametreAdi = "@SIRA_NO" } }));
         }
 
         [Fact]

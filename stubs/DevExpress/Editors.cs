@@ -156,11 +156,9 @@ namespace DevExpress.XtraEditors.Controls
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, object superTip, ToolTipAnchor toolTipAnchor)
         {
             Kind = kind;
-            Caption = caption;
         }
 
         public ButtonPredefines Kind { get; }
-        public string Caption { get; }
     }
 
     public class ButtonPressedEventArgs : EventArgs

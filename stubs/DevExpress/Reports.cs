@@ -41,7 +41,7 @@ namespace DevExpress.XtraReports.UI
     public class TopMarginBand : Band { }
     public class BottomMarginBand : Band { }
 
-    public class XtraReport : IDisposable
+    public class XtraReport
     {
         private const string TabloAnahtari = "TABLO=";
         private const string AlanAnahtari = "ALAN=";
@@ -103,7 +103,6 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public void Dispose() { }
     }
 
     public static class XtraReportPreviewExtensions
@@ -177,7 +176,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class ReportPrintTool : IDisposable
+    public class ReportPrintTool
     {
         private readonly XtraReport _report;
 
@@ -203,6 +202,5 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public void Dispose() { }
     }
 }
