@@ -31,19 +31,20 @@ namespace TORLEZO.Cihaz
             txtVeriHizi.Text = "8";
             txtTrimleme.Text = "kg";
 
-            FlowLayoutPanel alanlar = new FlowLayoutPanel() { Dock = DockStyle.Fill, Font = new Font("Tahoma", 12F, FontStyle.Bold) };
+            TableLayoutPanel alanlar = new TableLayoutPanel() { Dock = DockStyle.Fill, ColumnCount = 4, AutoScroll = true, Font = new Font("Tahoma", 12F, FontStyle.Bold) };
             var kutular = new (string, Control)[] { ("ADI", txtAdi), ("TİPİ", cmbTipi), ("SERİ PORT", txtPort), ("BAUD HIZI", txtBaudHizi), ("VERİ BİTİ", txtVeriHizi), ("IP ADRESİ", txtIpAdres), ("IP PORT", txtIpPort), ("TRİMLEME", txtTrimleme) };
             foreach (var (baslik, kutu) in kutular)
             {
-                kutu.Width = 180;
-                alanlar.Controls.Add(new Label() { Text = baslik, AutoSize = false, Width = 110, Height = 30, TextAlign = ContentAlignment.MiddleRight });
+                kutu.Width = 160;
+                alanlar.Controls.Add(new Label() { Text = baslik, AutoSize = false, Width = 120, Height = 30, TextAlign = ContentAlignment.MiddleRight });
                 alanlar.Controls.Add(kutu);
             }
             SimpleButton btnKaydet = Buton("KAYDET", Color.Green, null, BtnKaydet_Click);
             btnKaydet.Dock = DockStyle.Right;
+            btnKaydet.Width = 160;
             grpYeni.Text = "YENİ CİHAZ";
             grpYeni.Dock = DockStyle.Bottom;
-            grpYeni.Height = 170;
+            grpYeni.Height = 190;
             grpYeni.Controls.Add(alanlar);
             grpYeni.Controls.Add(btnKaydet);
             Controls.Add(grpYeni);
