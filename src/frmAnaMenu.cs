@@ -14,10 +14,7 @@ namespace TORLEZO
     /// </summary>
     public class frmAnaMenu : frmButonListesi
     {
-        public frmAnaMenu() : base("TORLEZO")
-        {
-            groupControl2.Text = "ANA MENÜ";
-        }
+        public frmAnaMenu() : base("TORLEZO") { }
 
         protected override void OnLoad(EventArgs e)
         {
