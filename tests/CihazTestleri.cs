@@ -51,12 +51,6 @@ namespace TORLEZO.Tests
             ekran.Close();
         }
 
-        private double[] Sarflar(frmKofte kofte)
-        {
-            var izgara = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(kofte, "gridView1");
-            return Enumerable.Range(0, izgara.RowCount).Select(i => Math.Round(Convert.ToDouble(izgara.GetRowCellValue(i, izgara.Columns[5])), 3)).ToArray();
-        }
-
         public override void Dispose()
         {
             teraziler.ForEach(t => t.Stop());
@@ -89,13 +83,13 @@ namespace TORLEZO.Tests
             var kofte = KofteTestleri.ReceteSec();
             Tikla(kofte, "TERAZİDEN KİLO AL");
             Assert.Equal(12.345, Alan<TextEdit>(kofte, "txtUretimMiktar").Text._StringToDouble());
-            Assert.Equal(new[] { 9.876, 1.852, 0.617 }, Sarflar(kofte));
+            Assert.Equal(new[] { 9.876, 1.852, 0.617 }, KofteTestleri.Sarflar(kofte));
 
             Alan<TextEdit>(kofte, "txtUretimMiktar").Text = "1";
             var tablo = Tumu(kofte).OfType<DataGridView>().Single();
             Olay(tablo, "OnCellClick", new DataGridViewCellEventArgs(5, 1));
             Assert.Equal(12.345, Alan<TextEdit>(kofte, "txtUretimMiktar").Text._StringToDouble());
-            Assert.Equal(new[] { 9.876, 1.852, 0.617 }, Sarflar(kofte));
+            Assert.Equal(new[] { 9.876, 1.852, 0.617 }, KofteTestleri.Sarflar(kofte));
 
             var paket = Ac(new frmPaketleme());
             Tikla(paket, "TERAZİDEN KİLO AL");

@@ -17,9 +17,11 @@ namespace TORLEZO.Tests
         private GridView Izgara { get { return Alan<GridView>(kofte, "gridView1"); } }
         private TextEdit Miktar { get { return Alan<TextEdit>(kofte, "txtUretimMiktar"); } }
 
-        private double[] Sarflar()
+        /// <summary>The amounts to consume (column 5), rounded to grams.</summary>
+        internal static double[] Sarflar(frmKofte kofte)
         {
-            return Enumerable.Range(0, Izgara.RowCount).Select(i => Math.Round(Convert.ToDouble(Izgara.GetRowCellValue(i, Izgara.Columns[5])), 3)).ToArray();
+            var izgara = Alan<GridView>(kofte, "gridView1");
+            return Enumerable.Range(0, izgara.RowCount).Select(i => Math.Round(Convert.ToDouble(izgara.GetRowCellValue(i, izgara.Columns[5])), 3)).ToArray();
         }
 
         /// <summary>STOK İÇİN ÜRET: the order line of the meatball mix, then its recipe.</summary>
@@ -46,15 +48,15 @@ namespace TORLEZO.Tests
             Assert.Equal("KG", Alan<ComboBox>(kofte, "cmbBirim").Text);
             Assert.Equal("20", Miktar.Text);
             Assert.Equal(new[] { "DANA KIYMA", "SOĞAN", "KÖFTE BAHARATI" }, Enumerable.Range(0, 3).Select(i => Izgara.GetRowCellValue(i, Izgara.Columns[4])));
-            Assert.Equal(new[] { 16, 3, 1.0 }, Sarflar());
+            Assert.Equal(new[] { 16, 3, 1.0 }, Sarflar(kofte));
             Assert.Equal(new[] { false, false, false, false, true, true, true, false, false, false, false, false }, Izgara.Columns.Select(c => c.Visible));
             Assert.Same(Alan<object>(kofte, "btnTarti"), Izgara.Columns[5].ColumnEdit);
 
             Miktar.Text = "25";
             Olay(Miktar, "OnKeyDown", new KeyEventArgs(Keys.A));
-            Assert.Equal(new[] { 16, 3, 1.0 }, Sarflar());
+            Assert.Equal(new[] { 16, 3, 1.0 }, Sarflar(kofte));
             Olay(Miktar, "OnKeyDown", new KeyEventArgs(Keys.Return));
-            Assert.Equal(new[] { 20, 3.75, 1.25 }, Sarflar());
+            Assert.Equal(new[] { 20, 3.75, 1.25 }, Sarflar(kofte));
         }
 
         [Fact]

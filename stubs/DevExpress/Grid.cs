@@ -103,7 +103,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : BaseView
     {
         private IList _rows = new object[0];
-        private GridControl _grid;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
@@ -111,17 +110,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public List<GridColumn> Columns { get; } = new List<GridColumn>();
 
-        public GridControl GridControl
-        {
-            get { return _grid; }
-            set { _grid = value; }
-        }
+        public GridControl GridControl { get; set; }
 
         public int RowCount { get { return _rows.Count; } }
 
         internal void Bagla(object dataSource)
         {
-            var tablo = _grid.Tablo;
+            var tablo = GridControl.Tablo;
             tablo.DataSource = null;
             tablo.Columns.Clear();
             Columns.Clear();
@@ -154,13 +149,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             var tip = Nullable.GetUnderlyingType(ozellik.PropertyType) ?? ozellik.PropertyType;
             object deger = value == null ? null : tip.IsInstanceOfType(value) ? value : Convert.ChangeType(value, tip);
             ozellik.SetValue(_rows[rowHandle], deger ?? DBNull.Value);
-            _grid.Tablo.InvalidateRow(rowHandle);
+            GridControl.Tablo.InvalidateRow(rowHandle);
             AltBilgiYaz();
         }
 
         public int FocusedRowHandle
         {
-            get { return _grid.Tablo.CurrentCell == null ? (RowCount > 0 ? 0 : -1) : _grid.Tablo.CurrentCell.RowIndex; }
+            get { return GridControl.Tablo.CurrentCell == null ? (RowCount > 0 ? 0 : -1) : GridControl.Tablo.CurrentCell.RowIndex; }
         }
 
         public void SetFocusedRowCellValue(GridColumn column, object value)
@@ -178,7 +173,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void BestFitColumns()
         {
-            _grid.Tablo.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+            GridControl.Tablo.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
         /// <summary>Writes each column's Count and Sum summaries into the footer.</summary>
@@ -190,11 +185,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     object deger = ozet.SummaryType == SummaryItemType.Count
                         ? (object)_rows.Count
-                        : Enumerable.Range(0, _rows.Count).Sum(i => Convert.ToDecimal(GetRowCellValue(i, kolon) is DBNull ? 0 : GetRowCellValue(i, kolon) ?? 0));
+                        : Enumerable.Range(0, _rows.Count).Select(i => GetRowCellValue(i, kolon)).Sum(v => v is DBNull ? 0 : Convert.ToDecimal(v));
                     parcalar.Add(kolon.Caption + ": " + string.Format(ozet.DisplayFormat ?? "{0}", deger));
                 }
-            _grid.Alt.Visible = OptionsView.ShowFooter;
-            _grid.Alt.Text = string.Join("    ", parcalar);
+            GridControl.Alt.Visible = OptionsView.ShowFooter;
+            GridControl.Alt.Text = string.Join("    ", parcalar);
         }
     }
 }
