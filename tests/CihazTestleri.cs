@@ -77,7 +77,7 @@ namespace TORLEZO.Tests
         }
 
         [Fact]
-        public void Tek_terazinin_okumasi_miktari_doldurur_sarflari_olcekler_tart_da_okur()
+        public void Tek_terazinin_okumasi_miktari_doldurur_sarflari_olcekler_tart_satira_okur()
         {
             CihazTanimla("TERAZİ 1", Terazi("  12.345 kg"));
             var kofte = KofteTestleri.ReceteSec();
@@ -85,11 +85,11 @@ namespace TORLEZO.Tests
             Assert.Equal(12.345, Alan<TextEdit>(kofte, "txtUretimMiktar").Text._StringToDouble());
             Assert.Equal(new[] { 9.876, 1.852, 0.617 }, KofteTestleri.Sarflar(kofte));
 
-            Alan<TextEdit>(kofte, "txtUretimMiktar").Text = "1";
             var tablo = Tumu(kofte).OfType<DataGridView>().Single();
+            tablo.CurrentCell = tablo.Rows[1].Cells[5];
             Olay(tablo, "OnCellClick", new DataGridViewCellEventArgs(5, 1));
             Assert.Equal(12.345, Alan<TextEdit>(kofte, "txtUretimMiktar").Text._StringToDouble());
-            Assert.Equal(new[] { 9.876, 1.852, 0.617 }, KofteTestleri.Sarflar(kofte));
+            Assert.Equal(new[] { 9.876, 12.345, 0.617 }, KofteTestleri.Sarflar(kofte));
 
             var paket = Ac(new frmPaketleme());
             Tikla(paket, "TERAZİDEN KİLO AL");

@@ -60,6 +60,8 @@ namespace TORLEZO.Tests
             Uret("5", Mesaj("Sarf edilecek ürün seçilmemiştir"));
             Sec("KÖFTE HARCI", "KÖFTE HARCI");
             Uret("0", Mesaj("Üretim miktarı girilmemiştir"));
+            Uret("121", Mesaj("KÖFTE HARCI ürününün depo miktarından 120"));
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM LANRERO_F01_FBASLIK WHERE TUR IN (10, 11)"));
             Uret("10", Pencere<frmYazdirmaListesi>(f => f.Close()));
             Uret("111", Mesaj("KÖFTE HARCI ürününün depo miktarından 110"));
             Assert.Equal(2L, Sql("SELECT COUNT(*) FROM LANRERO_F01_FBASLIK WHERE TUR IN (10, 11)"));

@@ -195,8 +195,7 @@ namespace TORLEZO.KofteMenusu
 				{
 					try
 					{
-						txtUretimMiktar.Text = clsCihazlar.Instance.MiktarGetir(clsIpTerazi.Instance.GetValue(model.IP_ADRES, model.IP_PORT), model.TRIMLEME).ToString();
-						SarflariDuzenle();
+						gridView1.SetFocusedRowCellValue(gridView1.Columns[5], clsCihazlar.Instance.MiktarGetir(clsIpTerazi.Instance.GetValue(model.IP_ADRES, model.IP_PORT), model.TRIMLEME));
 					}
 					catch (Exception ex)
 					{

@@ -91,12 +91,10 @@ namespace TORLEZO.KofteMenusu.Paketleme
                 return;
             }
             StringBuilder hatali = new StringBuilder();
-            for (int i = 0; SarfVeriBilgisi != null && i < gridView1.RowCount; i++)
+            if (SarfVeriBilgisi != null)
             {
-                // The query does not depend on the loop index, so every grid row repeats the same
-                // stock lookup for the same item and can append the same message more than once.
-                // The loop runs zero times when no mix is chosen, which only the PD product type
-                // allows past the checks above.
+                // Without a mix, which only the PD product type allows past the checks above, no
+                // stock is checked.
                 decimal depoStok = MyConnect.Instance.ExecuteScalar_Decimal(clsGenel.MyConnect, 
                     $"select SUM([BIRIM ADET]) from LANRERO_VW_{clsGenel.IstasyonBilgileri.FirmaKodu}_STOK WHERE ITEM_ID = {SarfVeriBilgisi[0]._ToIntegerR()}",
                     System.Data.CommandType.Text, 60, out MyConnect.Instance.exp);
