@@ -14,8 +14,8 @@ namespace TORLEZO
         internal static clsIstasyonBilgisi IstasyonBilgileri = new clsIstasyonBilgisi();
         internal static clsKullanici User;
         /// <summary>
-        /// The program's folder. Settings are written under it and read by bare file name, so
-        /// Program makes it the working folder.
+        /// The program's folder. Settings are written and read under it, and Program makes it the
+        /// working folder.
         /// </summary>
         public static string _pathAna = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
 

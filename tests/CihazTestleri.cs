@@ -121,6 +121,13 @@ namespace TORLEZO.Tests
             Yanitla(() => Tikla(kofte, "TERAZİDEN KİLO AL"), Mesaj("Terazi Bağlantı Hatası"));
             var paket = Ac(new frmPaketleme());
             Yanitla(() => Tikla(paket, "TERAZİDEN KİLO AL"), Mesaj("Terazi Bağlantı Hatası"));
+
+            clsCihazlar.Instance.CihazSil(clsCihazlar.Instance.cihazListesi()[0].ID);
+            Sql("INSERT INTO LANRERO_F01_CIHAZLAR (TERMINAL_ID, CIHAZ_ADI, CIHAZ_TIPI, PORT, BAUND_HIZI, VERI_HIZI) VALUES (0, 'SERİ', 0, '/dev/ttyYOK', 9600, 8)");
+            Yanitla(() => Tikla(kofte, "TERAZİDEN KİLO AL"), Mesaj("Terazi Bağlantı Hatası"));
+            Yanitla(() => Tikla(paket, "TERAZİDEN KİLO AL"), Mesaj("Terazi Bağlantı Hatası"));
+            var tablo = Tumu(KofteTestleri.ReceteSec()).OfType<DataGridView>().Single();
+            Yanitla(() => Olay(tablo, "OnCellClick", new DataGridViewCellEventArgs(5, 1)), Mesaj("Terazi Bağlantı Hatası"));
         }
     }
 }

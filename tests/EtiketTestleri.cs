@@ -39,7 +39,7 @@ namespace TORLEZO.Tests
         [Fact]
         public void Sablon_yeni_duzenle_onizle_otomatik_yazdir_ve_sil()
         {
-            var uretim = new List<UretimClass> { Paket("A", 2, "KG"), Paket("A", 3, "KG"), Paket("B", 4, "ADET") };
+            var uretim = new List<UretimClass> { Paket("A", 2, "KG"), Paket("A", 3, "KG"), Paket("B", 4, "ADET"), Paket("A", 1, "ADET") };
             var form = Ac(new frmYazdirmaListesi(uretim, YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu));
             var liste = Alan<ListView>(form, "listView1");
             string yol = Path.Combine(Klasor, "Etiket", "KofteIslemBarkodu", "Toplam.repx");
@@ -59,6 +59,7 @@ namespace TORLEZO.Tests
             Yanitla(() => Olay(liste, "OnDoubleClick", EventArgs.Empty), f => onizleme = Onizleme(f));
             Assert.Contains("Malzeme: A\nMiktar: 5\nBirim: KG", onizleme);
             Assert.Contains("Malzeme: B\nMiktar: 4\nBirim: ADET", onizleme);
+            Assert.Contains("Malzeme: A\nMiktar: 1\nBirim: ADET", onizleme);
             Assert.DoesNotContain("Barkod", onizleme);
 
             var otomatik = Alan<CheckBox>(form, "chkSecilenOtomatik");
@@ -94,6 +95,7 @@ namespace TORLEZO.Tests
             Assert.Equal("Barkod: 2612140001\r\nPersonel: AHMET YILMAZ\r\nSonKullanmaTarihi: " + new DateTime(2027, 2, 28) + "\r\n", Assert.Single(rapor.Pages).Replace(Environment.NewLine, "\r\n"));
             Assert.Contains("Malzeme: KASAP KÖFTE", Assert.Single(YazdirmaIslemi.Instance.etiketYazdir("", paket, "X").Pages));
 
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             YazdirmaIslemi.Instance.dosyaYaz(YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu, new Yazdirma { Yazici = "ETIKET", SablonYolu = sablon, YazdirmadanOnceEkrandaGoster = false }, out string mesaj);
             Assert.Equal("Parametreler Oluşturuldu.", mesaj);
             Assert.Equal(sablon, YazdirmaIslemi.Instance.dosyaOku(YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu).SablonYolu);

@@ -124,6 +124,14 @@ namespace TORLEZO.Tests
             Yanitla(() => Tikla(kofte, "İŞLEMİ BİTİR"), Mesaj("Sarf miktarı girilmeyen satırlar", DialogResult.Yes), Pencere<frmYazdirmaListesi>(f => f.Close()));
             Assert.Equal(2L, Sql("SELECT COUNT(*) FROM LANRERO_F01_FSATIR FS JOIN LANRERO_F01_FBASLIK FB ON FB.ID = FS.BASLIK_ID WHERE FB.TUR = 11"));
             Assert.Equal(20m, Stok(6));
+
+            // A refused consumption slip cancels its production slip and keeps the screen.
+            kofte.Close();
+            kofte = ReceteSec();
+            FisReddet(11);
+            Yanitla(() => Tikla(kofte, "İŞLEMİ BİTİR"), Pencere<frmYazdirmaListesi>(f => f.Close()));
+            Assert.Equal(130m, Stok(1));
+            Assert.Equal(3, Izgara.RowCount);
         }
 
         [Fact]

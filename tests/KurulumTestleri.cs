@@ -75,6 +75,7 @@ namespace TORLEZO.Tests
 
             clsGenel.MyConnect = null;
             clsGenel.IstasyonBilgileri = null;
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             clsIstasyonBilgileri.Instance.IsletmeBilgileriOku();
             Assert.Contains("Initial Catalog=" + Veritabani, clsGenel.MyConnect);
             Assert.Equal(1, clsGenel.IstasyonBilgileri.FirmaID);

@@ -68,6 +68,13 @@ namespace TORLEZO.Tests
             }
         }
 
+        /// <summary>Makes the database refuse new voucher headers of type tur; null lifts it.</summary>
+        protected void FisReddet(int? tur)
+        {
+            Sql("DROP TRIGGER IF EXISTS reddet ON LANRERO_F01_FBASLIK; CREATE OR REPLACE FUNCTION reddet() RETURNS trigger LANGUAGE plpgsql AS $$ BEGIN RAISE EXCEPTION 'reddedildi'; END $$;"
+                + (tur == null ? "" : $" CREATE TRIGGER reddet BEFORE INSERT ON LANRERO_F01_FBASLIK FOR EACH ROW WHEN (NEW.TUR = {tur}) EXECUTE FUNCTION reddet();"));
+        }
+
         protected decimal Stok(int itemID)
         {
             return Convert.ToDecimal(Sql($"SELECT COALESCE(SUM(\"BIRIM ADET\"), 0) FROM LANRERO_VW_F01_STOK WHERE ITEM_ID = {itemID}"));

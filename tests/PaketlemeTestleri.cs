@@ -72,6 +72,16 @@ namespace TORLEZO.Tests
             Uret("4", Mesaj("YOK"));
             Assert.Equal(2L, Sql("SELECT COUNT(*) FROM LANRERO_F01_FBASLIK WHERE TUR IN (10, 11)"));
             Assert.Equal("DEPO STOK: 103.00 KG", Alan<Label>(paket, "label1").Text);
+
+            // A refused production or consumption voucher leaves no package and no production.
+            Sec("ÜRÜN SEÇİMİ", "KASAP KÖFTE");
+            FisReddet(10);
+            Uret("5");
+            FisReddet(11);
+            Uret("5", Mesaj("YOK"));
+            Assert.Equal((10m, 110m), (Stok(2), Stok(1)));
+            Assert.Equal("DEPO STOK: 103.00 KG", Alan<Label>(paket, "label1").Text);
+            Assert.Equal("Malzeme: 3    Miktar: 17", Alt);
         }
     }
 }

@@ -27,6 +27,8 @@ namespace TORLEZO.Tests
             Yanitla(() => Tikla(siparisler, "SIP-0001"), Pencere<frmSiparisSatirlari>(f =>
             {
                 Assert.Equal(new[] { "KAPAT", "KASAP KÖFTE\r\n40 x 1 PKT", "KÖFTE HARCI\r\n2 x 10 KG" }, Dugmeler(f));
+                Tikla(f, "KÖFTE HARCI");
+                Assert.Equal(10, f.VeriBilgisi.AdetMiktar);
                 Tikla(f, "KAPAT");
             }));
             Tikla(siparisler, "KAPAT");
@@ -56,10 +58,12 @@ namespace TORLEZO.Tests
             Yanitla(() => Olay(liste, "OnDoubleClick", EventArgs.Empty), f => onizleme = EtiketTestleri.Onizleme(f));
             Assert.Equal("Personel: AHMET YILMAZ\n", onizleme);
 
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             Yanitla(() => Alan<CheckBox>(form, "chkSecilenOtomatik").Checked = true, Mesaj("Parametreler Oluşturuldu"));
-            Assert.Equal(new[] { "", yol, "N" }, File.ReadAllLines("UretimIslemiBarkodu.Inc"));
+            Assert.Equal(new[] { "", yol, "N" }, File.ReadAllLines(Path.Combine(Klasor, "UretimIslemiBarkodu.Inc")));
+            Assert.True(Alan<CheckBox>(Ac(new frmYazdirmaListesi(uretim, YazdirmaIslemi.YazdirmaYerleri.UretimIslemiBarkodu)), "chkSecilenOtomatik").Checked);
             Alan<CheckBox>(form, "chkSecilenOtomatik").Checked = false;
-            Assert.False(File.Exists("UretimIslemiBarkodu.Inc"));
+            Assert.False(File.Exists(Path.Combine(Klasor, "UretimIslemiBarkodu.Inc")));
             Alan<ToolStripMenuItem>(form, "dtSecileniSil").PerformClick();
             Assert.Empty(liste.Items);
             Assert.False(File.Exists(yol));

@@ -74,14 +74,17 @@ namespace TORLEZO.Tests
             Sql($"INSERT INTO LANRERO_F01_FSATIR (BASLIK_ID, ITEM_ID, MIKTAR, G_C, AMBAR_ID, LOT_NO, LOT_CARI_ID) VALUES ({fis}, 7, 20, 1, 1, 'L-0001', 1), ({fis}, 7, 5, 1, 1, 'L-0002', 1)");
             int fis12 = System.Convert.ToInt32(Sql("INSERT INTO LANRERO_F01_FBASLIK (TUR, AMBAR_ID) VALUES (12, 1) RETURNING ID"));
             Sql($"INSERT INTO LANRERO_F01_FSATIR (BASLIK_ID, ITEM_ID, MIKTAR, G_C, AMBAR_ID, LOT_NO, LOT_CARI_ID) VALUES ({fis12}, 7, 7, 1, 1, 'L-0001', 1)");
+            // The same lot number on another item in the same warehouse keeps its own issues.
+            Sql($"INSERT INTO LANRERO_F01_FSATIR (BASLIK_ID, ITEM_ID, MIKTAR, G_C, AMBAR_ID, LOT_NO, LOT_CARI_ID) VALUES (1, 4, 10, 0, 1, 'L-0001', 1), ({fis}, 4, 4, 1, 1, 'L-0001', 1)");
 
-            var kayit = new KayitSecimi().LotLariGetirCarili(1, 1);
-            var paketleme = new PaketlemeSecimi().LotLariGetirCarili(0, 1);
-            var k = Assert.Single(kayit);
-            var p = Assert.Single(paketleme);
-            foreach (var lot in new[] { (k.LotNo, k.GirisMiktar, k.CikisMiktar, k.KalanMiktar, k.LotCarisi, k.UrunKodu, k.Birim), (p.LotNo, p.GirisMiktar, p.CikisMiktar, p.KalanMiktar, p.LotCarisi, p.UrunKodu, p.Birim) })
-                Assert.Equal(("L-0001", 50.0, -20.0, 30m, "ÖRNEK MARKET", "DB001", "KG"), lot);
-            Sql($"INSERT INTO LANRERO_F01_FSATIR (BASLIK_ID, ITEM_ID, MIKTAR, G_C, AMBAR_ID, LOT_NO, LOT_CARI_ID) VALUES ({fis}, 7, 30, 1, 1, 'L-0001', 1)");
+            var kayit = new KayitSecimi().LotLariGetirCarili(1, 1).OrderBy(l => l.UrunKodu).ToList();
+            var paketleme = new PaketlemeSecimi().LotLariGetirCarili(0, 1).OrderBy(l => l.UrunKodu).ToList();
+            Assert.Equal(2, kayit.Count);
+            Assert.Equal(2, paketleme.Count);
+            for (int i = 0; i < 2; i++)
+                foreach (var lot in new[] { (kayit[i].LotNo, kayit[i].GirisMiktar, kayit[i].CikisMiktar, kayit[i].KalanMiktar, kayit[i].LotCarisi, kayit[i].UrunKodu, kayit[i].Birim), (paketleme[i].LotNo, paketleme[i].GirisMiktar, paketleme[i].CikisMiktar, paketleme[i].KalanMiktar, paketleme[i].LotCarisi, paketleme[i].UrunKodu, paketleme[i].Birim) })
+                    Assert.Equal(i == 0 ? ("L-0001", 50.0, -20.0, 30m, "ÖRNEK MARKET", "DB001", "KG") : ("L-0001", 10.0, -4.0, 6m, "ÖRNEK MARKET", "DK001", "KG"), lot);
+            Sql($"INSERT INTO LANRERO_F01_FSATIR (BASLIK_ID, ITEM_ID, MIKTAR, G_C, AMBAR_ID, LOT_NO, LOT_CARI_ID) VALUES ({fis}, 7, 30, 1, 1, 'L-0001', 1), ({fis}, 4, 6, 1, 1, 'L-0001', 1)");
             Assert.Empty(new KayitSecimi().LotLariGetirCarili(1, 1));
         }
 

@@ -134,17 +134,16 @@ namespace TORLEZO.Kayit
             sql = $"SELECT AMBAR, LOT_NO, SUM([ANA MİKTAR]) MİKTAR, [ANA BİRİM], '', AMBAR_ID, [LOT CARİSİ], LOT_CARI_ID, ITEM_ID FROM dbo.vw_LotListesiCarili{clsGenel.IstasyonBilgileri.FirmaKodu} where LOT_CARI_ID = {CariID} {(AmbarId > 0 ? $"AND AMBAR_ID={AmbarId}" : "")} AND G_C = 1 AND TUR <> 12 GROUP BY AMBAR, LOT_NO, [ANA BİRİM], AMBAR_ID, G_C, [LOT CARİSİ], LOT_CARI_ID, ITEM_ID";
             foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
             {
-                // Receipts and issues are matched by lot number and warehouse. An issue with no
-                // matching receipt row becomes a lot with zero receipts.
-                if (lstL.Where(x => x.LotNo == dr[1]._ToString() && x.AMBAR_ID == dr[5]._ToIntegerR()).ToList().Count() == 0)
+                // Receipts and issues are matched by lot number, warehouse and item. An issue with
+                // no matching receipt row becomes a lot with zero receipts.
+                if (lstL.Where(x => x.LotNo == dr[1]._ToString() && x.AMBAR_ID == dr[5]._ToIntegerR() && x.Item_Id == dr[8]._ToIntegerR()).ToList().Count() == 0)
                 {
                     lstL.Add(new clsCariliLot() { AmbarBilgileri = dr[0]._ToString(), LotNo = dr[1]._ToString(), GirisMiktar = 0, Birim = dr[3]._ToString(), SKT = dr[4]._ToDateTimeR(), AMBAR_ID = dr[5]._ToIntegerR(), CikisMiktar = dr[2]._ToDoubleR(), LotCarisi = dr[6]._ToString(), LotCariID = dr[7]._ToIntegerR(), Item_Id = dr[8]._ToIntegerR() });
                 }
                 else
                 {
-                    // This assigns the issue total to the first matching lot rather than adding to
-                    // it.
-                    lstL.Where(x => x.LotNo == dr[1]._ToString() && x.AMBAR_ID == dr[5]._ToIntegerR()).First().CikisMiktar = dr[2]._ToDoubleR();
+                    // Each issue group of the lot is added to its issue total.
+                    lstL.Where(x => x.LotNo == dr[1]._ToString() && x.AMBAR_ID == dr[5]._ToIntegerR() && x.Item_Id == dr[8]._ToIntegerR()).First().CikisMiktar += dr[2]._ToDoubleR();
                 }
             }
             // Only lots with remaining stock above zero are returned, so fully used lots drop out,

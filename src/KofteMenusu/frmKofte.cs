@@ -56,11 +56,18 @@ namespace TORLEZO.KofteMenusu
 				if (model.CIHAZ_TIPI == 0)
 				{
 					//serial port
-					trimMetni = model.TRIMLEME;
-					serialPort1.PortName = model.PORT;
-					serialPort1.BaudRate = model.BAUND_HIZI;
-					serialPort1.DataBits = model.VERI_HIZI;
-					serialPort1.Open();
+					try
+					{
+						trimMetni = model.TRIMLEME;
+						serialPort1.PortName = model.PORT;
+						serialPort1.BaudRate = model.BAUND_HIZI;
+						serialPort1.DataBits = model.VERI_HIZI;
+						serialPort1.Open();
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show("Terazi Bağlantı Hatası: " + ex.Message, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 				else
 				{
@@ -100,17 +107,19 @@ namespace TORLEZO.KofteMenusu
 			}
 		}
 		/// <summary>
-		/// Raised on a serial port worker thread, not the UI thread, yet it writes to the text box
-		/// and grid directly. The port is closed after one line, so each button press gives one
-		/// reading.
+		/// Raised on a serial port worker thread, so the text box and grid are written on the UI
+		/// thread. The port is closed after one line, so each button press gives one reading.
 		/// </summary>
 		private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
 		{
 			// ReadLine blocks until a newline arrives; a scale that sends no newline keeps this
 			// handler waiting.
 			string value = serialPort1.ReadLine();
-			txtUretimMiktar.Text = clsCihazlar.Instance.MiktarGetir(value, trimMetni).ToString();
-			SarflariDuzenle();
+			BeginInvoke((MethodInvoker)delegate
+			{
+				txtUretimMiktar.Text = clsCihazlar.Instance.MiktarGetir(value, trimMetni).ToString();
+				SarflariDuzenle();
+			});
 			// Closing here lets the next button press call Open again; opening a port that is
 			// already open throws.
 			serialPort1.Close();
@@ -185,11 +194,18 @@ namespace TORLEZO.KofteMenusu
 				if (model.CIHAZ_TIPI == 0)
 				{
 					//serial port
-					trimMetni = model.TRIMLEME;
-					serialPort2.PortName = model.PORT;
-					serialPort2.BaudRate = model.BAUND_HIZI;
-					serialPort2.DataBits = model.VERI_HIZI;
-					serialPort2.Open();
+					try
+					{
+						trimMetni = model.TRIMLEME;
+						serialPort2.PortName = model.PORT;
+						serialPort2.BaudRate = model.BAUND_HIZI;
+						serialPort2.DataBits = model.VERI_HIZI;
+						serialPort2.Open();
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show("Terazi Bağlantı Hatası: " + ex.Message, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 				else
 				{
@@ -217,14 +233,14 @@ namespace TORLEZO.KofteMenusu
 		private void serialPort2_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
 		{
 			string value = serialPort2.ReadLine();
-			gridView1.SetFocusedRowCellValue(gridView1.Columns[5], clsCihazlar.Instance.MiktarGetir(value, trimMetni));
+			BeginInvoke((MethodInvoker)delegate { gridView1.SetFocusedRowCellValue(gridView1.Columns[5], clsCihazlar.Instance.MiktarGetir(value, trimMetni)); });
 			serialPort2.Close();
 		}
 		/// <summary>
 		/// Order matters: the production slip is saved and its label printed before the consumption
 		/// slip, and the two are cross-linked through EK20 only when both saves return a positive
-		/// ID. If the consumption save fails, the production slip stays unlinked and the screen is
-		/// not cleared.
+		/// ID. If the consumption save fails, the production slip is cancelled and the screen is not
+		/// cleared.
 		/// </summary>
 		private void btnUretimiKaydet_Click(object sender, EventArgs e)
 		{
@@ -337,6 +353,13 @@ namespace TORLEZO.KofteMenusu
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET EK20 = '{sarflarFisID}' WHERE ID = {uretimFisID}");
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET EK20 = '{uretimFisID}' WHERE ID = {sarflarFisID}");
 					EkraniTemizle();
+				}
+				else
+				{
+					// Without its consumption the production slip is cancelled, so saving again
+					// does not record the production twice.
+					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET IPTAL_EDEN = @IPTAL_EDEN WHERE ID = @ID", CommandType.Text, 60,
+						new KomutArgumanlari { Parametre = clsGenel.User.R_ID, ParametreAdi = "@IPTAL_EDEN" }, new KomutArgumanlari { Parametre = uretimFisID, ParametreAdi = "@ID" });
 				}
 			}
 		}

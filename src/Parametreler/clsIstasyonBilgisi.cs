@@ -73,7 +73,7 @@ namespace TORLEZO.Parametreler
             // A fresh object replaces the old one before reading, so any field not read below
             // stays at its default.
             clsGenel.IstasyonBilgileri = new clsIstasyonBilgisi();
-            using (StreamReader vr = new StreamReader("Belterex.Inc"))
+            using (StreamReader vr = new StreamReader(clsGenel._pathAna + "\\" + "Belterex.Inc"))
             {
                 // The connection string is the first line. The terminal lookup at the end needs it
                 // and FirmaKodu, so it has to stay first.

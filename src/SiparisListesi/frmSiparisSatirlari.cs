@@ -96,11 +96,11 @@ namespace TORLEZO.SiparisListesi
 
         private void BtnData_Click(object sender, EventArgs e)
         {
-            VeriBilgisi = (sender as DevExpress.XtraEditors.SimpleButton).Tag as SiparisModel;
+            VeriBilgisi = (sender as DevExpress.XtraEditors.SimpleButton).Tag as SiparisSatirlari;
         }
 
         private SiparisModel _model;
-        public SiparisModel VeriBilgisi { get; set; }
+        public SiparisSatirlari VeriBilgisi { get; set; }
     }
     public class SiparisModel
     {

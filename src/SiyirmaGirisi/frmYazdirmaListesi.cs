@@ -24,6 +24,7 @@ namespace TORLEZO.SiyirmaGirisi
         {
             // Printers are listed before the saved settings are read, so the saved printer name
             // has an entry to match in this drop-down list.
+            cmbYazici.Items.Clear();
             foreach (var installedPrinter in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
             {
                 cmbYazici.Items.Add(installedPrinter);
@@ -295,12 +296,12 @@ namespace TORLEZO.SiyirmaGirisi
         public Yazdirma dosyaOku(YazdirmaYerleri yazdirmaYerleri)
         {
             Yazdirma yz = null;
-            // The file name is the enum member name plus ".Inc", resolved against the process
-            // working directory.
-            if (new System.IO.FileInfo(yazdirmaYerleri.ToString() + ".Inc").Exists)
+            // The file name is the enum member name plus ".Inc", in the program folder where
+            // dosyaYaz writes it.
+            if (new System.IO.FileInfo(clsGenel._pathAna + "\\" + yazdirmaYerleri.ToString() + ".Inc").Exists)
             {
                 yz = new Yazdirma();
-                using (System.IO.StreamReader sr = new System.IO.StreamReader(yazdirmaYerleri.ToString() + ".Inc"))
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(clsGenel._pathAna + "\\" + yazdirmaYerleri.ToString() + ".Inc"))
                 {
                     yz.Yazici = sr.ReadLine();
                     yz.SablonYolu = sr.ReadLine();
@@ -313,9 +314,8 @@ namespace TORLEZO.SiyirmaGirisi
 
         public void dosyaSil(YazdirmaYerleri yazdirmaYerleri)
         {
-            // Same working-directory-relative name as dosyaOku. Does nothing when the file is
-            // absent.
-            System.IO.FileInfo blg = new System.IO.FileInfo(yazdirmaYerleri.ToString() + ".Inc");
+            // Same file as dosyaOku. Does nothing when the file is absent.
+            System.IO.FileInfo blg = new System.IO.FileInfo(clsGenel._pathAna + "\\" + yazdirmaYerleri.ToString() + ".Inc");
             if (blg.Exists)
             {
                 blg.Delete();

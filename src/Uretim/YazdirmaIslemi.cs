@@ -38,11 +38,11 @@ namespace TORLEZO.Uretim
         public Yazdirma dosyaOku(YazdirmaYerleri yazdirmaYerleri, bool pismisDoner = false)
         {
             Yazdirma yazdirma = null;
-            var f = new System.IO.FileInfo(yazdirmaYerleri.ToString() + ".Inc");
+            var f = new System.IO.FileInfo(clsGenel._pathAna + "\\" + yazdirmaYerleri.ToString() + ".Inc");
             if (f.Exists)
             {
                 yazdirma = new Yazdirma();
-                using (var sw = new System.IO.StreamReader(yazdirmaYerleri.ToString() + ".Inc"))
+                using (var sw = new System.IO.StreamReader(clsGenel._pathAna + "\\" + yazdirmaYerleri.ToString() + ".Inc"))
                 {
                     yazdirma.Yazici = sw.ReadLine();
                     yazdirma.SablonYolu = sw.ReadLine();
@@ -61,7 +61,7 @@ namespace TORLEZO.Uretim
         /// </summary>
         public void dosyaSil(YazdirmaYerleri yazdirmaYerleri)
         {
-            var f = new System.IO.FileInfo(yazdirmaYerleri.ToString() + ".Inc");
+            var f = new System.IO.FileInfo(clsGenel._pathAna + "\\" + yazdirmaYerleri.ToString() + ".Inc");
             if (f.Exists)
                 f.Delete();
         }

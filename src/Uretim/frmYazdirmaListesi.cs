@@ -34,6 +34,7 @@ namespace TORLEZO.Uretim
 
         private void frmYazdirmaListesi_Load(object sender, EventArgs e)
         {
+            cmbYazici.Items.Clear();
             foreach (var item in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
             {
                 cmbYazici.Items.Add(item);
@@ -156,7 +157,7 @@ namespace TORLEZO.Uretim
             });
             // One total row per distinct material and unit pair. For example, A/kg 2, A/kg 3 and
             // B/adet 4 give A kg 5 and B adet 4.
-            _uretim.Select(x => new { x.MalzemeBilgisi, x.Birim }).Distinct().ToList().ForEach(x => dtsEtiket.dtEtiketToplam.AdddtEtiketToplamRow(x.MalzemeBilgisi, _uretim.Where(y => y.MalzemeBilgisi == x.MalzemeBilgisi).Sum(z => z.UretimMiktari), x.Birim));
+            _uretim.Select(x => new { x.MalzemeBilgisi, x.Birim }).Distinct().ToList().ForEach(x => dtsEtiket.dtEtiketToplam.AdddtEtiketToplamRow(x.MalzemeBilgisi, _uretim.Where(y => y.MalzemeBilgisi == x.MalzemeBilgisi && y.Birim == x.Birim).Sum(z => z.UretimMiktari), x.Birim));
 
 
             DetailBand detail = new DetailBand();

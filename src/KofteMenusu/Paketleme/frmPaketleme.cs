@@ -230,10 +230,22 @@ namespace TORLEZO.KofteMenusu.Paketleme
                     {
                         // This links the two vouchers by storing the consumption voucher's ID in
                         // field EK20 of the production voucher header. If the consumption save
-                        // fails, the production voucher stays unlinked.
+                        // fails, the production voucher is cancelled.
                         MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET EK20 = '{result2}' WHERE ID = {result}",
                             System.Data.CommandType.Text, 60, out MyConnect.Instance.exp);
                     }
+                    else
+                    {
+                        MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET IPTAL_EDEN = @IPTAL_EDEN WHERE ID = @ID", System.Data.CommandType.Text, 60,
+                            new MyConnect.KomutArgumanlari { Parametre = clsGenel.User.R_ID, ParametreAdi = "@IPTAL_EDEN" }, new MyConnect.KomutArgumanlari { Parametre = result, ParametreAdi = "@ID" });
+                        result = 0;
+                    }
+                }
+                // A package whose vouchers were not saved leaves the session list again.
+                if (result <= 0)
+                {
+                    uretilenler.RemoveAt(uretilenler.Count - 1);
+                    SatirlariDuzenle();
                 }
             }
         }
@@ -367,13 +379,20 @@ namespace TORLEZO.KofteMenusu.Paketleme
                 // device's address and port.
                 if (secilen.CIHAZ_TIPI == 0)
                 {
-                    trimMetni = secilen.TRIMLEME;
-                    serialPort1.PortName = secilen.PORT;
-                    serialPort1.BaudRate = secilen.BAUND_HIZI;
-                    serialPort1.DataBits = secilen.VERI_HIZI;
-                    // The port stays open until the first line is received. Pressing the button
-                    // again while it is still open tries to open the port a second time.
-                    serialPort1.Open();
+                    try
+                    {
+                        trimMetni = secilen.TRIMLEME;
+                        serialPort1.PortName = secilen.PORT;
+                        serialPort1.BaudRate = secilen.BAUND_HIZI;
+                        serialPort1.DataBits = secilen.VERI_HIZI;
+                        // The port stays open until the first line is received. Pressing the
+                        // button again while it is still open shows a connection error.
+                        serialPort1.Open();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Terazi Bağlantı Hatası: " + ex.Message, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
                 else
                 {
@@ -398,10 +417,11 @@ namespace TORLEZO.KofteMenusu.Paketleme
 
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            // This handler runs on the serial port's worker thread, not the UI thread. It reads
-            // one line, applies the device's trim text, and closes the port, so each button press
-            // takes exactly one reading.
-            txtUretimMiktar.Text = clsCihazlar.Instance.MiktarGetir(serialPort1.ReadLine(), trimMetni).ToString();
+            // This handler runs on the serial port's worker thread, so the text box is set on the
+            // UI thread. It reads one line, applies the device's trim text, and closes the port,
+            // so each button press takes exactly one reading.
+            string value = serialPort1.ReadLine();
+            BeginInvoke((MethodInvoker)delegate { txtUretimMiktar.Text = clsCihazlar.Instance.MiktarGetir(value, trimMetni).ToString(); });
             serialPort1.Close();
         }
     }

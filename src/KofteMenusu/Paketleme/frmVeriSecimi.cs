@@ -141,9 +141,9 @@ namespace TORLEZO.KofteMenusu.Paketleme
             sqlText = $"SELECT AMBAR, LOT_NO, SUM([ANA MİKTAR]) MİKTAR, [ANA BİRİM], '', AMBAR_ID, [LOT CARİSİ], LOT_CARI_ID, ITEM_ID FROM dbo.vw_LotListesiCarili{clsGenel.IstasyonBilgileri.FirmaKodu} where LOT_CARI_ID = {CariID} {(AmbarId > 0 ? $"AND AMBAR_ID={AmbarId}" : "")} AND G_C = 1 AND TUR <> 12 GROUP BY AMBAR, LOT_NO, [ANA BİRİM], AMBAR_ID, G_C, [LOT CARİSİ], LOT_CARI_ID, ITEM_ID";
             foreach (DataRow item in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sqlText, CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
             {
-                // Lots are matched on lot number and warehouse only, not on item. A lot with
-                // outgoing rows but no incoming row is added with GirisMiktar 0.
-                if (result.Where(x => x.LotNo == MyExtension._ToString(item[1]) && x.AMBAR_ID == MyExtension._ToIntegerR(item[5])).ToList().Count == 0)
+                // Lots are matched on lot number, warehouse and item. A lot with outgoing rows but
+                // no incoming row is added with GirisMiktar 0.
+                if (result.Where(x => x.LotNo == MyExtension._ToString(item[1]) && x.AMBAR_ID == MyExtension._ToIntegerR(item[5]) && x.Item_Id == MyExtension._ToIntegerR(item[8])).ToList().Count == 0)
                     result.Add(new clsCariliLot()
                     {
                         AmbarBilgileri = MyExtension._ToString(item[0]),
@@ -158,7 +158,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
                         Item_Id = MyExtension._ToIntegerR(item[8])
                     });
                 else
-                    result.Where(x => x.LotNo == MyExtension._ToString(item[1]) && x.AMBAR_ID == MyExtension._ToIntegerR(item[5])).First().CikisMiktar = MyExtension._ToDoubleR(item[2]);
+                    result.Where(x => x.LotNo == MyExtension._ToString(item[1]) && x.AMBAR_ID == MyExtension._ToIntegerR(item[5]) && x.Item_Id == MyExtension._ToIntegerR(item[8])).First().CikisMiktar += MyExtension._ToDoubleR(item[2]);
             }
             // Only lots with a positive remainder are returned; a zero or overdrawn lot is
             // dropped.
