@@ -276,6 +276,12 @@ namespace TORLEZO.KofteMenusu
 				MessageBox.Show(hata, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
+			// A recipe unit that is not in the item's unit list leaves the unit combo empty.
+			if (!(cmbBirim.SelectedItem is DataRowView))
+			{
+				MessageBox.Show("Üretim birimi seçilmemiştir.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 			//3- Üretim kayıdı girilir
 			string barkod = PaketBarkoduGetir();
 			List<UretimClass> uretilenler = new List<UretimClass>();
@@ -365,12 +371,13 @@ namespace TORLEZO.KofteMenusu
 		}
 		/// <summary>
 		/// Returns true only when no row asks for more than the summed stock of its item; msg
-		/// collects one line per short row. The sum is queried once per row, so the same item on
-		/// two rows is checked against the full stock each time.
+		/// collects one line per short row. The same item on several rows is checked with the amounts
+		/// of its rows before, so together they cannot pass its stock.
 		/// </summary>
 		private bool NegatifStokKontrolu(out string msg)
 		{
 			StringBuilder sb = new StringBuilder();
+			Dictionary<int, decimal> istenenler = new Dictionary<int, decimal>();
 			for (int i = 0; i < gridView1.RowCount; i++)
 			{
 				if (!gridView1.GetRowCellValue(i, gridView1.Columns[10])._ToBooleanR())
@@ -378,7 +385,10 @@ namespace TORLEZO.KofteMenusu
 					// If the item has no stock rows, SUM returns NULL; what the decimal helper
 					// makes of that is decided inside it.
 					decimal depoMiktar = MyConnect.Instance.ExecuteScalar_Decimal(clsGenel.MyConnect, $"select SUM([BIRIM ADET]) from LANRERO_VW_{clsGenel.IstasyonBilgileri.FirmaKodu}_STOK WHERE ITEM_ID = {gridView1.GetRowCellValue(i, gridView1.Columns[0])._ToIntegerR()}");
-					if (gridView1.GetRowCellValue(i, gridView1.Columns[5])._ToDecimalR() > depoMiktar)
+					int itemID = gridView1.GetRowCellValue(i, gridView1.Columns[0])._ToIntegerR();
+					istenenler.TryGetValue(itemID, out decimal oncekiler);
+					istenenler[itemID] = oncekiler + gridView1.GetRowCellValue(i, gridView1.Columns[5])._ToDecimalR();
+					if (istenenler[itemID] > depoMiktar)
 					{
 						sb.AppendLine(gridView1.GetRowCellDisplayText(i, gridView1.Columns[4]) + " ürününün depo miktarından " + depoMiktar.ToString("N3") + " fazla tüketemezsiniz.");
 					}
