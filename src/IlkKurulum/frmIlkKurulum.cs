@@ -26,7 +26,7 @@ namespace TORLEZO.IlkKurulum
             if (MyLibrary.MyConnect.Instance.ConnectionControl(MasterGetir2(), out MyLibrary.MyConnect.Instance.exp) == true)
                 foreach (DataRow item in MyLibrary.MyConnect.Instance.ExecuteReader(MasterGetir2(), "SELECT name FROM SYS.databases WHERE name not in ('master','tempdb','model','msdb') order by 1", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
                 {
-                    cmbVeritabani2.Items.Add(MyExtension._ToString(item[0]));
+                    cmbVeritabani2.Items.Add(item[0]._ToString());
                 }
             else
             {
@@ -45,10 +45,10 @@ namespace TORLEZO.IlkKurulum
         /// with port "1433" gives "Data Source=srv, 1433", while an empty port leaves just "srv".
         /// </summary>
         private string MasterGetir2()
-        { return $"Data Source={txtServer2.Text}{((MyLibrary.MyExtension._ToIntegerR(txtServerPort2.Text) == 0) ? "" : ", " + txtServerPort2.Text)};Initial Catalog=master;Persist Security Info=True;  connection timeout=1024; User ID={txtUser2.Text};Password={txtPass2.Text}"; }
+        { return $"Data Source={txtServer2.Text}{((txtServerPort2.Text._ToIntegerR() == 0) ? "" : ", " + txtServerPort2.Text)};Initial Catalog=master;Persist Security Info=True;  connection timeout=1024; User ID={txtUser2.Text};Password={txtPass2.Text}"; }
         private string BaglantiGetir2()
         {
-            return $"Data Source={txtServer2.Text}{((MyLibrary.MyExtension._ToIntegerR(txtServerPort2.Text) == 0) ? "" : ", " + txtServerPort2.Text)};Initial Catalog={cmbVeritabani2.Text};Persist Security Info=True;  connection timeout=1024; User ID={txtUser2.Text};Password={txtPass2.Text}";
+            return $"Data Source={txtServer2.Text}{((txtServerPort2.Text._ToIntegerR() == 0) ? "" : ", " + txtServerPort2.Text)};Initial Catalog={cmbVeritabani2.Text};Persist Security Info=True;  connection timeout=1024; User ID={txtUser2.Text};Password={txtPass2.Text}";
         }
 
         private void wc_Kurulum_NextClick(object sender, DevExpress.XtraWizard.WizardCommandButtonClickEventArgs e)
@@ -96,7 +96,7 @@ namespace TORLEZO.IlkKurulum
             else if (e.Page == pgIsletmeBilgisi)
             {
                 // A value of 0 is the placeholder row, so a real warehouse must be picked.
-                if (MyExtension._ToIntegerR(cmbAmbarBilgisi.SelectedValue) == 0)
+                if (cmbAmbarBilgisi.SelectedValue._ToIntegerR() == 0)
                 {
                     e.Handled = true;
                     MessageBox.Show("ÜRETİM AMBARI SEÇİLMEMİŞTİR.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -108,10 +108,10 @@ namespace TORLEZO.IlkKurulum
                     // The code is taken from the "(KODU) name" display text. For example, "(F01)
                     // Merkez" gives "F01".
                     clsIstasyon.FirmaKodu = cmbFirmaBilgisi.Text.Replace("(", "").Split(')')[0].Trim();
-                    clsIstasyon.FirmaID = MyExtension._ToIntegerR(cmbFirmaBilgisi.SelectedValue);
+                    clsIstasyon.FirmaID = cmbFirmaBilgisi.SelectedValue._ToIntegerR();
                     clsIstasyon.AmbarBilgisi = cmbAmbarBilgisi.Text;
                     clsIstasyon.AmbarKodu = cmbAmbarBilgisi.Text.Replace("(", "").Split(')')[0].Trim();
-                    clsIstasyon.AmbarID = MyExtension._ToIntegerR(cmbAmbarBilgisi.SelectedValue);
+                    clsIstasyon.AmbarID = cmbAmbarBilgisi.SelectedValue._ToIntegerR();
                     clsGenel.IstasyonBilgileri = clsIstasyon;
 
                     // The station info is assigned globally before this call and stays assigned
@@ -133,7 +133,7 @@ namespace TORLEZO.IlkKurulum
         #region AMBAR BİLGİSİ
         private void cmbFirmaBilgisi_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT ID, '(' + KODU + ') ' + ACIKLAMASI AS FRM FROM LANRERO_AMBARLAR WHERE FIRMA_ID = {MyExtension._ToIntegerR(cmbFirmaBilgisi.SelectedValue)}", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+            DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT ID, '(' + KODU + ') ' + ACIKLAMASI AS FRM FROM LANRERO_AMBARLAR WHERE FIRMA_ID = {cmbFirmaBilgisi.SelectedValue._ToIntegerR()}", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
             DataRow dr = dt.NewRow(); dr[0] = 0; dr[1] = "SEÇİNİZ";
             dt.Rows.InsertAt(dr, 0);
             cmbAmbarBilgisi.DataSource = dt;

@@ -116,7 +116,7 @@ namespace TORLEZO.SiyirmaGirisi
             Detail1.HeightF = 100F;
             Detail1.Name = "Detail1";
             report.DataMember = "dtUretim";
-            DevExpress.XtraReports.UI.XtraReportDesignerExtensions.ShowDesignerDialog(report);
+            report.ShowDesignerDialog();
             // Reloads the list after the modal designer closes, so templates saved there appear.
             frmYazdirmaListesi_Load(null, null);
         }
@@ -175,7 +175,7 @@ namespace TORLEZO.SiyirmaGirisi
             Detail1.HeightF = 100F;
             Detail1.Name = "Detail1";
 
-            DevExpress.XtraReports.UI.XtraReportPreviewExtensions.ShowRibbonPreviewDialog(report);
+            report.ShowRibbonPreviewDialog();
         }
 
         private void listView1_DoubleClick(object sender, EventArgs e)

@@ -311,7 +311,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
         string PaketBarkoduGetir()
         {
             // The time part is cut off so the stored procedure numbers packages per calendar day.
-            DateTime gun = MyExtension._ToDateTimeOnly(DateTime.Now);
+            DateTime gun = DateTime.Now._ToDateTimeOnly();
             int siraGun = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "sp_PAKET_NO_" + clsGenel.IstasyonBilgileri.FirmaKodu, System.Data.CommandType.StoredProcedure, 60, out MyConnect.Instance.exp,
                 new MyConnect.KomutArgumanlari { Parametre = gun, ParametreAdi = "@TARIH" },
                 new MyConnect.KomutArgumanlari { Parametre = string.Empty, ParametreAdi = "@SIRA_NO" }

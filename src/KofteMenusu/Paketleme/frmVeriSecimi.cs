@@ -69,7 +69,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
                 simpleButton.Size = new Size(300, 100);
                 // The caption reads columns 2, 3 and 4 by position, so it depends on the SELECT
                 // column order: description, summed stock and unit code.
-                simpleButton.Text = MyExtension._ToString(drow[2]) + System.Environment.NewLine + MyExtension._ToDoubleR(drow[3]).ToString("N") + " " + MyExtension._ToString(drow[4]);
+                simpleButton.Text = drow[2]._ToString() + System.Environment.NewLine + drow[3]._ToDoubleR().ToString("N") + " " + drow[4]._ToString();
                 simpleButton.Click += new EventHandler(btnData_Click);
                 scrRoll.Controls.Add(simpleButton);
                 // Each column takes 335 px, a 300 px button plus a 35 px gap. The row wraps when
@@ -123,18 +123,18 @@ namespace TORLEZO.KofteMenusu.Paketleme
             foreach (DataRow item in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sqlText, CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
                 result.Add(new clsCariliLot()
                 {
-                    AmbarBilgileri = MyExtension._ToString(item[0]),
-                    LotNo = MyExtension._ToString(item[1]),
-                    GirisMiktar = MyExtension._ToDoubleR(item[2]),
-                    Birim = MyExtension._ToString(item[3]),
+                    AmbarBilgileri = item[0]._ToString(),
+                    LotNo = item[1]._ToString(),
+                    GirisMiktar = item[2]._ToDoubleR(),
+                    Birim = item[3]._ToString(),
                     SKT = DateTime.MinValue,
-                    AMBAR_ID = MyExtension._ToIntegerR(item[5]),
+                    AMBAR_ID = item[5]._ToIntegerR(),
                     CikisMiktar = 0,
-                    LotCarisi = MyExtension._ToString(item[6]),
-                    LotCariID = MyExtension._ToIntegerR(item[7]),
-                    Item_Id = MyExtension._ToIntegerR(item[8]),
-                    UrunKodu = MyExtension._ToString(item[9]),
-                    Aciklamasi = MyExtension._ToString(item[10])
+                    LotCarisi = item[6]._ToString(),
+                    LotCariID = item[7]._ToIntegerR(),
+                    Item_Id = item[8]._ToIntegerR(),
+                    UrunKodu = item[9]._ToString(),
+                    Aciklamasi = item[10]._ToString()
                 });
             // Second pass reads outgoing movements (G_C = 1), leaving out TUR 12, and merges them
             // into the incoming list.
@@ -143,22 +143,22 @@ namespace TORLEZO.KofteMenusu.Paketleme
             {
                 // Lots are matched on lot number, warehouse and item. A lot with outgoing rows but
                 // no incoming row is added with GirisMiktar 0.
-                if (result.Where(x => x.LotNo == MyExtension._ToString(item[1]) && x.AMBAR_ID == MyExtension._ToIntegerR(item[5]) && x.Item_Id == MyExtension._ToIntegerR(item[8])).ToList().Count == 0)
+                if (result.Where(x => x.LotNo == item[1]._ToString() && x.AMBAR_ID == item[5]._ToIntegerR() && x.Item_Id == item[8]._ToIntegerR()).ToList().Count == 0)
                     result.Add(new clsCariliLot()
                     {
-                        AmbarBilgileri = MyExtension._ToString(item[0]),
-                        LotNo = MyExtension._ToString(item[1]),
+                        AmbarBilgileri = item[0]._ToString(),
+                        LotNo = item[1]._ToString(),
                         GirisMiktar = 0,
-                        Birim = MyExtension._ToString(item[3]),
-                        SKT = MyExtension._ToDateTimeR(item[4]),
-                        AMBAR_ID = MyExtension._ToIntegerR(item[5]),
-                        CikisMiktar = MyExtension._ToDoubleR(item[2]),
-                        LotCarisi = MyExtension._ToString(item[6]),
-                        LotCariID = MyExtension._ToIntegerR(item[7]),
-                        Item_Id = MyExtension._ToIntegerR(item[8])
+                        Birim = item[3]._ToString(),
+                        SKT = item[4]._ToDateTimeR(),
+                        AMBAR_ID = item[5]._ToIntegerR(),
+                        CikisMiktar = item[2]._ToDoubleR(),
+                        LotCarisi = item[6]._ToString(),
+                        LotCariID = item[7]._ToIntegerR(),
+                        Item_Id = item[8]._ToIntegerR()
                     });
                 else
-                    result.Where(x => x.LotNo == MyExtension._ToString(item[1]) && x.AMBAR_ID == MyExtension._ToIntegerR(item[5]) && x.Item_Id == MyExtension._ToIntegerR(item[8])).First().CikisMiktar += MyExtension._ToDoubleR(item[2]);
+                    result.Where(x => x.LotNo == item[1]._ToString() && x.AMBAR_ID == item[5]._ToIntegerR() && x.Item_Id == item[8]._ToIntegerR()).First().CikisMiktar += item[2]._ToDoubleR();
             }
             // Only lots with a positive remainder are returned; a zero or overdrawn lot is
             // dropped.
@@ -186,7 +186,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             /// Incoming and outgoing are added, not subtracted, so an outgoing quantity lowers the
             /// remainder only if it arrives negative, e.g. 100 + (-30) gives 70.
             /// </summary>
-            public decimal KalanMiktar { get { return MyExtension._ToDecimalR(GirisMiktar) + MyExtension._ToDecimalR(CikisMiktar); } }
+            public decimal KalanMiktar { get { return GirisMiktar._ToDecimalR() + CikisMiktar._ToDecimalR(); } }
             public string Birim { get; set; }
         }
     }
