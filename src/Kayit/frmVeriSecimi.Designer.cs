@@ -65,7 +65,7 @@ namespace TORLEZO.Kayit
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "KAYIT SEÇİMİ";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmMalzemeSecimi_Load);
+            this.Load += new System.EventHandler(this.frmVeriSecimi_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             this.groupControl2.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace TORLEZO.Kayit
         {
             InitializeComponent();
         }
-        private void frmMalzemeSecimi_Load(object sender, EventArgs e)
+        private void frmVeriSecimi_Load(object sender, EventArgs e)
         {
             string sqlText = string.Empty;
             switch (IstenenVeri)

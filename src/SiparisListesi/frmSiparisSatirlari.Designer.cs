@@ -55,7 +55,7 @@ namespace TORLEZO.SiparisListesi
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SEVKEDİLMEYİ BEKLEYEN SİPARİŞLER";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmMalzemeSecimi_Load);
+            this.Load += new System.EventHandler(this.frmSiparisSatirlari_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             this.groupControl2.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -19,7 +19,7 @@ namespace TORLEZO.SiparisListesi
             _model = model;
         }
 
-        private void frmMalzemeSecimi_Load(object sender, EventArgs e)
+        private void frmSiparisSatirlari_Load(object sender, EventArgs e)
         {
             ButonlariOlustur();
         }

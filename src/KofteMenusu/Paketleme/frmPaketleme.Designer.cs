@@ -20,7 +20,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
             this.lblKofteHarci = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnDonerSiparisleri = new DevExpress.XtraEditors.SimpleButton();
+            this.btnKofteHarci = new DevExpress.XtraEditors.SimpleButton();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.cmbBirim = new System.Windows.Forms.ComboBox();
             this.btnTerazidenKiloAl = new DevExpress.XtraEditors.SimpleButton();
@@ -65,7 +65,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             // 
             this.groupControl3.Controls.Add(this.lblKofteHarci);
             this.groupControl3.Controls.Add(this.label1);
-            this.groupControl3.Controls.Add(this.btnDonerSiparisleri);
+            this.groupControl3.Controls.Add(this.btnKofteHarci);
             this.groupControl3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupControl3.Location = new System.Drawing.Point(0, 0);
             this.groupControl3.Name = "groupControl3";
@@ -95,19 +95,19 @@ namespace TORLEZO.KofteMenusu.Paketleme
             this.label1.Text = "DEPO STOK: {0} ADET";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // btnDonerSiparisleri
+            // btnKofteHarci
             // 
-            this.btnDonerSiparisleri.Appearance.Font = new System.Drawing.Font("Tahoma", 15F, System.Drawing.FontStyle.Bold);
-            this.btnDonerSiparisleri.Appearance.Options.UseFont = true;
-            this.btnDonerSiparisleri.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnDonerSiparisleri.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnDonerSiparisleri.ImageOptions.Image")));
-            this.btnDonerSiparisleri.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.btnDonerSiparisleri.Location = new System.Drawing.Point(2, 20);
-            this.btnDonerSiparisleri.Name = "btnDonerSiparisleri";
-            this.btnDonerSiparisleri.Size = new System.Drawing.Size(123, 109);
-            this.btnDonerSiparisleri.TabIndex = 11;
-            this.btnDonerSiparisleri.Text = "KÖFTE\r\nHARCI";
-            this.btnDonerSiparisleri.Click += new System.EventHandler(this.btnDonerSiparisleri_Click);
+            this.btnKofteHarci.Appearance.Font = new System.Drawing.Font("Tahoma", 15F, System.Drawing.FontStyle.Bold);
+            this.btnKofteHarci.Appearance.Options.UseFont = true;
+            this.btnKofteHarci.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btnKofteHarci.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnKofteHarci.ImageOptions.Image")));
+            this.btnKofteHarci.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+            this.btnKofteHarci.Location = new System.Drawing.Point(2, 20);
+            this.btnKofteHarci.Name = "btnKofteHarci";
+            this.btnKofteHarci.Size = new System.Drawing.Size(123, 109);
+            this.btnKofteHarci.TabIndex = 11;
+            this.btnKofteHarci.Text = "KÖFTE\r\nHARCI";
+            this.btnKofteHarci.Click += new System.EventHandler(this.btnKofteHarci_Click);
             // 
             // groupControl1
             // 
@@ -388,7 +388,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
         }
 
         private DevExpress.XtraEditors.GroupControl groupControl3;
-        private DevExpress.XtraEditors.SimpleButton btnDonerSiparisleri;
+        private DevExpress.XtraEditors.SimpleButton btnKofteHarci;
         private System.Windows.Forms.Label lblKofteHarci;
         private System.Windows.Forms.Label label1;
         private DevExpress.XtraEditors.GroupControl groupControl1;

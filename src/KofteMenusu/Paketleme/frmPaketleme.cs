@@ -26,7 +26,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             InitializeComponent();
         }
 
-        private void btnDonerSiparisleri_Click(object sender, EventArgs e)
+        private void btnKofteHarci_Click(object sender, EventArgs e)
         {
             frmVeriSecimi frm = new frmVeriSecimi();
             frm.IstenenVeri = frmVeriSecimi.TipSecimi.Uretilen;
@@ -110,12 +110,12 @@ namespace TORLEZO.KofteMenusu.Paketleme
                 return;
             }
             string barkod = PaketBarkoduGetir();
-            List<UretimClass> photos = new List<UretimClass>();
+            List<UretimClass> fisSatirlari = new List<UretimClass>();
             // The unit combo must hold a selection from the unit set loaded in
             // btnUretilecekUrun_Click. Columns 2 and 3 of that row supply the two unit
             // multipliers.
             DataRowView drv = cmbBirim.SelectedItem as DataRowView;
-            photos.Add(
+            fisSatirlari.Add(
                 new UretimClass()
                 {
                     Birim = cmbBirim.Text,
@@ -171,42 +171,42 @@ namespace TORLEZO.KofteMenusu.Paketleme
                     // When no print settings are stored, this opens the printer setup list and
                     // returns. The PD path therefore prints nothing in that case until the
                     // settings exist.
-                    frmYazdirmaListesi frmYaz = new frmYazdirmaListesi(photos, YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu);
+                    frmYazdirmaListesi frmYaz = new frmYazdirmaListesi(fisSatirlari, YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu);
                     frmYaz.ShowDialog();
                     return;
                 }
                 else
                 {
-                    Yazdirma(yaz.SablonYolu, yaz.Yazici, yaz.YazdirmadanOnceEkrandaGoster, photos[0]);
+                    Yazdirma(yaz.SablonYolu, yaz.Yazici, yaz.YazdirmadanOnceEkrandaGoster, fisSatirlari[0]);
                 }
             }
             else
             {
                 // The production voucher is saved first, so that its ID can later be linked to the
-                // consumption voucher. If it fails, which means a result of 0 or less, nothing is
+                // consumption voucher. If it fails, which means an ID of 0 or less, nothing is
                 // printed and no consumption is recorded.
-                int result = clsKofte.Instance.FisKaydet(clsKofte.FisTipi.Uretim, photos, false); //fiş başlığı hazırlanır
-                if (result > 0)
+                int uretimFisID = clsKofte.Instance.FisKaydet(clsKofte.FisTipi.Uretim, fisSatirlari, false); //fiş başlığı hazırlanır
+                if (uretimFisID > 0)
                 {
                     Yazdirma yaz = YazdirmaIslemi.Instance.dosyaOku(YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu, false);
                     if (yaz == null)
                     {
-                        frmYazdirmaListesi frmYaz = new frmYazdirmaListesi(photos, YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu);
+                        frmYazdirmaListesi frmYaz = new frmYazdirmaListesi(fisSatirlari, YazdirmaIslemi.YazdirmaYerleri.KofteIslemBarkodu);
                         frmYaz.ShowDialog();
                     }
                     else
                     {
-                        Yazdirma(yaz.SablonYolu, yaz.Yazici, yaz.YazdirmadanOnceEkrandaGoster, photos[0]);
+                        Yazdirma(yaz.SablonYolu, yaz.Yazici, yaz.YazdirmadanOnceEkrandaGoster, fisSatirlari[0]);
                     }
                     // The list is reused for the consumption voucher, so the production row must
                     // be removed before the consumption row is added.
-                    photos.Clear();
+                    fisSatirlari.Clear();
                     // Consumption is always booked in the mix's base unit (ANABIRIM = 1) with
                     // multipliers of 1. This means the entered quantity is taken as already being
                     // in that unit.
                     int birimID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ID FROM LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_MALZEME_BIRIMI WHERE ANABIRIM = 1 AND ITEM_ID = {SarfVeriBilgisi[0]._ToIntegerR()}",
                         System.Data.CommandType.Text, 60, out MyConnect.Instance.exp);
-                    photos.Add(
+                    fisSatirlari.Add(
                         new UretimClass()
                         {
                             UrunID = SarfVeriBilgisi[0]._ToIntegerR(),
@@ -225,24 +225,24 @@ namespace TORLEZO.KofteMenusu.Paketleme
                             BarkodBas = "",
                             Barkod = "",
                         });
-                    int result2 = clsKofte.Instance.FisKaydet(clsKofte.FisTipi.Sarf, photos, false); //fiş başlığı hazırlanır
-                    if (result2 > 0)
+                    int sarflarFisID = clsKofte.Instance.FisKaydet(clsKofte.FisTipi.Sarf, fisSatirlari, false); //fiş başlığı hazırlanır
+                    if (sarflarFisID > 0)
                     {
                         // This links the two vouchers by storing the consumption voucher's ID in
                         // field EK20 of the production voucher header. If the consumption save
                         // fails, the production voucher is cancelled.
-                        MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET EK20 = '{result2}' WHERE ID = {result}",
+                        MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET EK20 = '{sarflarFisID}' WHERE ID = {uretimFisID}",
                             System.Data.CommandType.Text, 60, out MyConnect.Instance.exp);
                     }
                     else
                     {
                         MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.IstasyonBilgileri.FirmaKodu}_FBASLIK SET IPTAL_EDEN = @IPTAL_EDEN WHERE ID = @ID", System.Data.CommandType.Text, 60,
-                            new MyConnect.KomutArgumanlari { Parametre = clsGenel.User.R_ID, ParametreAdi = "@IPTAL_EDEN" }, new MyConnect.KomutArgumanlari { Parametre = result, ParametreAdi = "@ID" });
-                        result = 0;
+                            new MyConnect.KomutArgumanlari { Parametre = clsGenel.User.R_ID, ParametreAdi = "@IPTAL_EDEN" }, new MyConnect.KomutArgumanlari { Parametre = uretimFisID, ParametreAdi = "@ID" });
+                        uretimFisID = 0;
                     }
                 }
                 // A package whose vouchers were not saved leaves the session list again.
-                if (result <= 0)
+                if (uretimFisID <= 0)
                 {
                     uretilenler.RemoveAt(uretilenler.Count - 1);
                     SatirlariDuzenle();

@@ -51,7 +51,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "KAYIT SEÇİMİ";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmMalzemeSecimi_Load);
+            this.Load += new System.EventHandler(this.frmVeriSecimi_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             this.ResumeLayout(false);
         }

@@ -29,7 +29,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             InitializeComponent();
         }
 
-        private void frmMalzemeSecimi_Load(object sender, EventArgs e)
+        private void frmVeriSecimi_Load(object sender, EventArgs e)
         {
             string sqlText = "";
             // Left joins keep products with no stock, shown as 0. ORDER BY 3 sorts the buttons by
@@ -49,7 +49,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             // The close button always takes the first slot at x 20, so data buttons start in
             // column 2 at x 355.
             int XEkseni = 355;
-            int XEkseni2 = 30;
+            int YEkseni = 30;
             int sayac = 2;
             KapatButonu();
             foreach (DataRow drow in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sqlText, CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
@@ -61,7 +61,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
                 simpleButton.Appearance.Font = new Font(@"Tahoma", 15, FontStyle.Bold);
                 simpleButton.Appearance.Options.UseFont = true;
                 simpleButton.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-                simpleButton.Location = new Point(XEkseni, XEkseni2);
+                simpleButton.Location = new Point(XEkseni, YEkseni);
                 simpleButton.LookAndFeel.SkinMaskColor = Color.Blue;
                 simpleButton.LookAndFeel.SkinMaskColor2 = Color.Blue;
                 simpleButton.LookAndFeel.UseDefaultLookAndFeel = false;
@@ -79,7 +79,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
                 {
                     sayac = 1;
                     XEkseni = 20;
-                    XEkseni2 += 130;
+                    YEkseni += 130;
                 }
                 else
                 {
