@@ -79,7 +79,6 @@ namespace TORLEZO.SiyirmaGirisi
             TopMarginBand TopMargin = new TopMarginBand();
             BottomMarginBand BottomMargin = new BottomMarginBand();
 
-            DetailBand Detail1 = new DetailBand();
             dtsUretim data = new dtsUretim();
 
             var report = string.IsNullOrEmpty(fileName) ? new XtraReport() : XtraReport.FromFile(fileName, true);
@@ -113,8 +112,6 @@ namespace TORLEZO.SiyirmaGirisi
 
             report.DataSource = data;
 
-            Detail1.HeightF = 100F;
-            Detail1.Name = "Detail1";
             report.DataMember = "dtUretim";
             report.ShowDesignerDialog();
             // Reloads the list after the modal designer closes, so templates saved there appear.
@@ -137,8 +134,6 @@ namespace TORLEZO.SiyirmaGirisi
             DetailBand Detail = new DetailBand();
             TopMarginBand TopMargin = new TopMarginBand();
             BottomMarginBand BottomMargin = new BottomMarginBand();
-
-            DetailBand Detail1 = new DetailBand();
 
             var report = string.IsNullOrEmpty(fileName) ? new XtraReport() : XtraReport.FromFile(fileName, true);
             if (string.IsNullOrEmpty(fileName))
@@ -171,9 +166,6 @@ namespace TORLEZO.SiyirmaGirisi
             // The report iterates dtUretim, which holds exactly one production row.
             report.DataMember = "dtUretim";
             report.DataSource = data;
-
-            Detail1.HeightF = 100F;
-            Detail1.Name = "Detail1";
 
             report.ShowRibbonPreviewDialog();
         }
@@ -353,8 +345,6 @@ namespace TORLEZO.SiyirmaGirisi
             TopMarginBand TopMargin = new TopMarginBand();
             BottomMarginBand BottomMargin = new BottomMarginBand();
 
-            DetailBand Detail1 = new DetailBand();
-
             var report = string.IsNullOrEmpty(fileName) ? new XtraReport() : XtraReport.FromFile(fileName, true);
             if (string.IsNullOrEmpty(fileName))
             {
@@ -385,9 +375,6 @@ namespace TORLEZO.SiyirmaGirisi
 
             report.DataMember = "dtUretim";
             report.DataSource = data;
-
-            Detail1.HeightF = 100F;
-            Detail1.Name = "Detail1";
 
             report.CreateDocument();
 

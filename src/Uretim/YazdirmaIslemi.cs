@@ -75,14 +75,10 @@ namespace TORLEZO.Uretim
             TxtFile.Add(yazdirma.Yazici);
             TxtFile.Add(yazdirma.SablonYolu);
             TxtFile.Add(yazdirma.YazdirmadanOnceEkrandaGoster ? "Y" : "N");
-            MyTools m = MyTools.Instance;
-            string mes;
-            if (m.ListToTxtFile(clsGenel._pathAna + "\\" + yazdirmaYerleri + ".Inc", TxtFile, out mes))
+            if (MyTools.Instance.ListToTxtFile(clsGenel._pathAna + "\\" + yazdirmaYerleri + ".Inc", TxtFile, out mesaj))
             {
                 mesaj = "Parametreler Oluşturuldu.";
-                return;
             }
-            mesaj = mes;
         }
 
         /// <summary>
@@ -102,7 +98,6 @@ namespace TORLEZO.Uretim
             DevExpress.XtraReports.UI.TopMarginBand topMargin = new DevExpress.XtraReports.UI.TopMarginBand();
 
             DevExpress.XtraReports.UI.BottomMarginBand bottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
-            DevExpress.XtraReports.UI.DetailBand detail1 = new DevExpress.XtraReports.UI.DetailBand();
             DevExpress.XtraReports.UI.XtraReport report = String.IsNullOrEmpty(fileName) ? new DevExpress.XtraReports.UI.XtraReport() : DevExpress.XtraReports.UI.XtraReport.FromFile(fileName, true);
             if (String.IsNullOrEmpty(fileName))
             {
@@ -131,8 +126,6 @@ namespace TORLEZO.Uretim
             report.DataSource = dtsEtiket;
             // Suppresses the margin warning dialog when printing.
             report.ShowPrintMarginsWarning = false;
-            detail1.HeightF = 100;
-            detail1.Name = "Detail1";
             // The document is generated here, so the caller can print or show the returned report
             // directly.
             report.CreateDocument();

@@ -102,7 +102,6 @@ namespace TORLEZO.Uretim
             TopMarginBand topMargin = new TopMarginBand();
 
             BottomMarginBand bottomMargin = new BottomMarginBand();
-            DetailBand detail1 = new DetailBand();
             dtsEtiket dtsEtiket = new dtsEtiket();
             XtraReport report = String.IsNullOrEmpty(fileName) ? new XtraReport() : XtraReport.FromFile(fileName, true);
             if (String.IsNullOrEmpty(fileName))
@@ -131,8 +130,6 @@ namespace TORLEZO.Uretim
             // The data set is empty here. It only gives the designer the dtsEtiket tables and
             // fields to bind to.
             report.DataSource = dtsEtiket;
-            detail1.HeightF = 100;
-            detail1.Name = "Detail1";
             report.ShowDesignerDialog();
             frmYazdirmaListesi_Load(null, null);
         }
@@ -163,7 +160,6 @@ namespace TORLEZO.Uretim
             DetailBand detail = new DetailBand();
             TopMarginBand topMargin = new TopMarginBand();
             BottomMarginBand bottomMargin = new BottomMarginBand();
-            DetailBand detail1 = new DetailBand();
 
             XtraReport report = String.IsNullOrEmpty(fileName) ? new XtraReport() : XtraReport.FromFile(fileName, true);
             if (String.IsNullOrEmpty(fileName))
@@ -189,8 +185,6 @@ namespace TORLEZO.Uretim
             dtsEtiket.DataSetName = "dtsEtiket";
             dtsEtiket.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             report.DataSource = dtsEtiket;
-            detail1.HeightF = 100;
-            detail1.Name = "Detail1";
             report.ShowRibbonPreviewDialog();
         }
 

@@ -19,7 +19,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
         public DataRow SarfVeriBilgisi { get; set; }
         public DataRow UretimVeriBilgisi { get; set; }
         public DataRow CariVeriBilgisi { get; set; }
-        List<TORLEZO.Uretim.UretimClass> uretilenler = new List<TORLEZO.Uretim.UretimClass>();
+        List<UretimClass> uretilenler = new List<UretimClass>();
         string trimMetni;
         public frmPaketleme()
         {
@@ -319,8 +319,7 @@ namespace TORLEZO.KofteMenusu.Paketleme
             // The barcode is yyMMdd followed by the day's sequence number padded to four digits.
             // For example, 5 March 2024 with sequence 17 gives 2403050017. A sequence above 9999
             // is not truncated, so the barcode grows longer.
-            string result = gun.Year.ToString().Substring(2) + gun.Month.ToString().PadLeft(2, '0') + gun.Day.ToString().PadLeft(2, '0') + siraGun.ToString().PadLeft(4, '0');
-            return result;
+            return gun.Year.ToString().Substring(2) + gun.Month.ToString().PadLeft(2, '0') + gun.Day.ToString().PadLeft(2, '0') + siraGun.ToString().PadLeft(4, '0');
         }
 
         private void btnCariIslemler_Click(object sender, EventArgs e)
